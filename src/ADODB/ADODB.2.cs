@@ -52,6 +52,27 @@ namespace ADODB
     [ComVisible(false)]
     public delegate void RecordsetEvents_WillChangeRecordEventHandler([In] EventReasonEnum adReason, [In] int cRecords, [In, Out] ref EventStatusEnum adStatus, [In, MarshalAs(UnmanagedType.Interface)] Recordset pRecordset);
 
+    [ComVisible(false)]
+    public delegate void RecordsetEvents_WillChangeFieldEventHandler([In] int cFields, [In, MarshalAs(UnmanagedType.Struct)] object Fields, [In, Out] ref EventStatusEnum adStatus, [In, MarshalAs(UnmanagedType.Interface)] Recordset pRecordset);
+
+    [ComVisible(false)]
+    public delegate void RecordsetEvents_FieldChangeCompleteEventHandler([In] int cFields, [In, MarshalAs(UnmanagedType.Struct)] object Fields, [In, MarshalAs(UnmanagedType.Interface)] Error pError, [In, Out] ref EventStatusEnum adStatus, [In, MarshalAs(UnmanagedType.Interface)] Recordset pRecordset);
+
+    [ComVisible(false)]
+    public delegate void RecordsetEvents_RecordChangeCompleteEventHandler([In] EventReasonEnum adReason, [In] int cRecords, [In, MarshalAs(UnmanagedType.Interface)] Error pError, [In, Out] ref EventStatusEnum adStatus, [In, MarshalAs(UnmanagedType.Interface)] Recordset pRecordset);
+
+    [ComVisible(false)]
+    public delegate void RecordsetEvents_WillChangeRecordsetEventHandler([In] EventReasonEnum adReason, [In, Out] ref EventStatusEnum adStatus, [In, MarshalAs(UnmanagedType.Interface)] Recordset pRecordset);
+
+    [ComVisible(false)]
+    public delegate void RecordsetEvents_RecordsetChangeCompleteEventHandler([In] EventReasonEnum adReason, [In, MarshalAs(UnmanagedType.Interface)] Error pError, [In, Out] ref EventStatusEnum adStatus, [In, MarshalAs(UnmanagedType.Interface)] Recordset pRecordset);
+
+    [ComVisible(false)]
+    public delegate void RecordsetEvents_WillMoveEventHandler([In] EventReasonEnum adReason, [In, Out] ref EventStatusEnum adStatus, [In, MarshalAs(UnmanagedType.Interface)] Recordset pRecordset);
+
+    [ComVisible(false)]
+    public delegate void RecordsetEvents_MoveCompleteEventHandler([In] EventReasonEnum adReason, [In, MarshalAs(UnmanagedType.Interface)] Error pError, [In, Out] ref EventStatusEnum adStatus, [In, MarshalAs(UnmanagedType.Interface)] Recordset pRecordset);
+
     [Guid("0000057C-0000-0010-8000-00AA006D2EA4"), ComVisible(true)]
     public enum SaveOptionsEnum
     {

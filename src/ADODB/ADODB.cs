@@ -174,6 +174,8 @@ namespace ADODB
 	[TypeLibType((short)6)]
 	public class ParameterClass : _Parameter, Parameter
 	{
+		[DispId(500)]
+		public virtual extern Properties Properties { [DispId(500)] [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "ADODB.PropertiesToInternalPropertiesMarshaler")] get; }
 		[DispId(7)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void AppendChunk([In][MarshalAs(UnmanagedType.Struct)] object Val);
@@ -187,6 +189,8 @@ namespace ADODB
 	[TypeLibType((short)6)]
 	public class RecordClass : _Record, Record
 	{
+		[DispId(500)]
+		public virtual extern Properties Properties { [DispId(500)] [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "ADODB.PropertiesToInternalPropertiesMarshaler")] get; }
 		[DispId(1)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[SpecialName]

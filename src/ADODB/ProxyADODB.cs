@@ -747,4 +747,244 @@ namespace ADODB
 		#endregion
 	}//ErrorEnumerator
 
+	/// <summary>
+	/// custom marshaler to convert parameters to internal version
+	/// </summary>
+	internal class ParametersToInternalParametersMarshaler : ICustomMarshaler
+	{
+		private static ParametersToInternalParametersMarshaler m_me = null;
+		#region ICustomMarshaler Members
+
+		/// <summary>
+		/// convert parameters to internal parameters
+		/// </summary>
+		/// <param name="pNativeData">pointer to the parameters</param>
+		/// <returns>new parameters</returns>
+		public object MarshalNativeToManaged(IntPtr pNativeData)
+		{
+			if (pNativeData == IntPtr.Zero)
+				throw new ArgumentNullException(GetType().FullName + " .MarshalNativeToManaged(IntPtr pNativeData)");
+			return new InternalParameters((Parameters)Marshal.GetObjectForIUnknown(pNativeData));
+		}//MarshalNativeToManaged
+
+		/// <summary>
+		/// return the native parameters
+		/// </summary>
+		/// <param name="ManagedObj">InternalParameters</param>
+		/// <returns>pointer to the parameters</returns>
+		public IntPtr MarshalManagedToNative(object ManagedObj)
+		{
+			if (ManagedObj == null)
+				throw new ArgumentNullException(GetType().FullName + " .MarshalManagedToNative(IntPtr pNativeData)");
+			return ((InternalParameters)ManagedObj).GetParameters();
+		}//MarshalManagedToNative
+
+		public void CleanUpNativeData(IntPtr pNativeData)
+		{
+			Marshal.Release(pNativeData);
+		}
+
+		public void CleanUpManagedData(object o)
+		{
+		}
+
+		public int GetNativeDataSize()
+		{
+			return -1;
+		}
+
+		#endregion
+
+		/// <summary>
+		/// singleton instance per domain
+		/// </summary>
+		/// <param name="cookie">marshaler name</param>
+		/// <returns>instance</returns>
+		public static ICustomMarshaler GetInstance(string cookie)
+		{
+			if(m_me==null)
+				m_me = new ParametersToInternalParametersMarshaler();
+			return m_me;
+		}
+	}
+
+	/// <summary>
+	/// custom marshaler to convert a parameter to internal version
+	/// </summary>
+	internal class ParameterToInternalParameterMarshaler : ICustomMarshaler
+	{
+		private static ParameterToInternalParameterMarshaler m_me = null;
+		#region ICustomMarshaler Members
+
+		/// <summary>
+		/// convert parameter to internal parameter
+		/// </summary>
+		/// <param name="pNativeData">pointer to the parameter</param>
+		/// <returns>new parameter</returns>
+		public object MarshalNativeToManaged(IntPtr pNativeData)
+		{
+			if (pNativeData == IntPtr.Zero)
+				throw new ArgumentNullException(GetType().FullName + " .MarshalNativeToManaged(IntPtr pNativeData)");
+			return new InternalParameter((Parameter)Marshal.GetObjectForIUnknown(pNativeData));
+		}//MarshalNativeToManaged
+
+		/// <summary>
+		/// return the native parameter
+		/// </summary>
+		/// <param name="ManagedObj">InternalParameter</param>
+		/// <returns>pointer to the parameter</returns>
+		public IntPtr MarshalManagedToNative(object ManagedObj)
+		{
+			if (ManagedObj == null)
+				throw new ArgumentNullException(GetType().FullName + " .MarshalManagedToNative(IntPtr pNativeData)");
+			return ((InternalParameter)ManagedObj).GetParameter();
+		}//MarshalManagedToNative
+
+		public void CleanUpNativeData(IntPtr pNativeData)
+		{
+			Marshal.Release(pNativeData);
+		}
+
+		public void CleanUpManagedData(object o)
+		{
+		}
+
+		public int GetNativeDataSize()
+		{
+			return -1;
+		}
+
+		#endregion
+
+		/// <summary>
+		/// singleton instance per domain
+		/// </summary>
+		/// <param name="cookie">marshaler name</param>
+		/// <returns>instance</returns>
+		public static ICustomMarshaler GetInstance(string cookie)
+		{
+			if(m_me==null)
+				m_me = new ParameterToInternalParameterMarshaler();
+			return m_me;
+		}
+	}
+
+	/// <summary>
+	/// internal parameters wrapper - this class is visible to interop
+	/// </summary>
+	[ClassInterface(ClassInterfaceType.None)]
+	[ComVisible(true)]
+	public class InternalParameters: Parameters, _Collection
+	{
+		private Parameters m_parms = null;
+
+		internal InternalParameters(Parameters parms)
+		{
+			m_parms = parms;
+		}
+
+		/// <summary>
+		/// return com visible interface
+		/// </summary>
+		/// <returns>IntPtr</returns>
+		internal IntPtr GetParameters()
+		{
+			return Marshal.GetIUnknownForObject(m_parms);
+		}
+
+		#region Parameters Collection Members
+
+		public int Count
+		{
+			get
+			{
+				return m_parms.Count;
+			}//get
+		}//get
+
+		/// <summary>
+		/// collection enumerator
+		/// </summary>
+		/// <returns>enumerator</returns>
+		public IEnumerator GetEnumerator()
+		{
+			return new ParameterEnumerator(m_parms.GetEnumerator() , this);
+		}//GetEnumerator
+
+		public void Refresh()
+		{
+			m_parms.Refresh();
+		}//Refresh
+
+		public void Append(object Object)
+		{
+			m_parms.Append(Object);
+		}//Append
+
+		public void Delete(object Index)
+		{
+			m_parms.Delete(Index);
+		}//Delete
+
+		/// <summary>
+		/// return parameter
+		/// </summary>
+		public Parameter this[object index]
+		{
+			get
+			{
+				InternalParameter parm = new InternalParameter(m_parms[index]);
+				parm.m_parms=this;
+				return parm;
+			}//get
+		}//get Parameter
+
+		#endregion
+	}//InternalParameters
+
+	/// <summary>
+	/// parameter wrapper - internal wrapper visible to interop
+	/// </summary>
+	[ClassInterface(ClassInterfaceType.None)]
+	[ComVisible(true)]
+	public class InternalParameter: Parameter
+	{
+		/// <summary>
+		/// Set by the indexer or the enumerator after construction.
+		/// </summary>
+		internal InternalParameters m_parms;
+		internal Parameter m_parm = null;
+
+		internal InternalParameter(Parameter parm)
+		{
+			m_parm = parm;
+		}//InternalParameter
+
+		/// <summary>
+		/// return com visible interface
+		/// </summary>
+		/// <returns>IntPtr</returns>
+		internal IntPtr GetParameter()
+		{
+			return Marshal.GetIUnknownForObject(m_parm);
+		}
+
+		#region Parameter Members
+
+		public Properties Properties
+		{
+			get
+			{
+				return m_parm.Properties;
+			}//get
+		}//get Properties
+
+		public void AppendChunk(object Val)
+		{
+			m_parm.AppendChunk(Val);
+		}//AppendChunk
+
+		#endregion
+	}//InternalParameter
+
 }//namespace ADODB
