@@ -76,6 +76,7 @@ namespace Synapse5Lib
 
                 StreamReader readerResp = new System.IO.StreamReader(respWReq.GetResponseStream());
                 string datapageHTML = readerResp.ReadToEnd();
+                respWReq.Close();
                 Regex RE = new Regex("<script id='modelJson'.*?>(.*?)</script>", RegexOptions.Singleline);
                 Match m = RE.Match(datapageHTML);
                 if (!m.Success)
