@@ -36,10 +36,7 @@ namespace ADODB
     public enum EventStatusEnum
     {
         adStatusOK = 1,
-        adStatusErrorsOccurred = 2,
-        adStatusCantDeny = 3,
-        adStatusCancel = 4,
-        adStatusUnwantedEvent = 5
+        adStatusCancel = 4
     }
 
     [ComVisible(true)]
@@ -47,19 +44,11 @@ namespace ADODB
     public enum EventReasonEnum
     {
         adRsnAddNew = 1,
-        adRsnDelete = 2,
         adRsnUpdate = 3,
-        adRsnUndoUpdate = 4,
-        adRsnUndoAddNew = 5,
-        adRsnUndoDelete = 6,
         adRsnRequery = 7,
-        adRsnResynch = 8,
         adRsnClose = 9,
-        adRsnMove = 10,
-        adRsnFirstChange = 11,
         adRsnMoveFirst = 12,
         adRsnMoveNext = 13,
-        adRsnMovePrevious = 14,
         adRsnMoveLast = 15
     }
 }

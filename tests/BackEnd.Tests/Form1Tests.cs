@@ -16,10 +16,12 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void TypedTextShowsItsQrCodeAndEmptyTextNone()
+        public void WindowOpensAndShowsTheQrCodeOfTypedTextAndOfEmptyTextNone()
         {
             using (Form1 form = new Form1())
             {
+                form.Show();
+                Assert.Equal("RadQRCode", form.Text);
                 TextBox text = form.Controls.OfType<TextBox>().Single();
                 PictureBox picture = form.Controls.OfType<PictureBox>().Single();
                 Assert.Null(picture.Image);
