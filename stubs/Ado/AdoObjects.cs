@@ -119,7 +119,6 @@ namespace AdoStandIn
         }
 
         public object Current { get { return m_rows[Position]; } }
-        public bool EOF { get { return Position >= m_rows.Length; } }
 
         /// <summary>Raises WillMove, moves unless a sink cancels, then raises MoveComplete.</summary>
         public void MoveNext()
