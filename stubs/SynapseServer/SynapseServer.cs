@@ -117,27 +117,27 @@ namespace SynapseStandIn
                     Send(response, 200, "application/json", new JObject(signedIn.Properties().Where(p => p.Name != "password")));
                     return;
                 case "/ViewerService/api/debug/dicom":
-                    JObject dicomStudy = Study("iuid", query["StudyUid"]);
+                    JObject dicomStudy = Study(query["StudyUid"]);
                     JObject series = dicomStudy == null ? null : dicomStudy["series"].Cast<JObject>().FirstOrDefault(s => (string)s["iuid"] == query["SeriesUid"]);
                     if (series == null || !series["objects"].Values<string>().Contains(query["ObjectUid"]))
                         break;
                     Send(response, 200, "application/dicom", Dicom(query["StudyUid"], query["SeriesUid"], query["ObjectUid"]));
                     return;
                 case "/ViewerService/api/study":
-                    JObject study = Study("iuid", query["StudyUid"]);
+                    JObject study = Study(query["StudyUid"]);
                     JArray studies = study == null ? new JArray() : new JArray(new JObject(
                         new JProperty("iuid", study["iuid"]), new JProperty("risEuid", study["risStudyEUID"]),
                         new JProperty("patientName", study["patientName"]), new JProperty("series", study["series"])));
                     Send(response, 200, "application/json", new JObject(new JProperty("studies", studies)));
                     return;
                 case "/api/WorkflowEngine/Study/GetStudyByIuid":
-                    JObject wfStudy = Study("iuid", query["iuid"]);
+                    JObject wfStudy = Study(query["iuid"]);
                     if (wfStudy == null || (string)wfStudy["dataSource"] != query["dataSource"])
                         break;
                     Send(response, 200, "application/json", Record(wfStudy));
                     return;
                 case "/api/WorkflowEngine/Report":
-                    JObject reported = Study("iuid", query["StudyIuid"]);
+                    JObject reported = Study(query["StudyIuid"]);
                     JArray reports = reported == null ? new JArray() : new JArray(new JObject(new JProperty("ReportText", reported["reportText"])));
                     Send(response, 200, "application/json", new JObject(new JProperty("Records", reports)));
                     return;
@@ -158,9 +158,9 @@ namespace SynapseStandIn
             Send(response, 404, "text/plain", "Not found");
         }
 
-        JObject Study(string field, string value)
+        JObject Study(string iuid)
         {
-            return m_data["studies"].Cast<JObject>().FirstOrDefault(s => (string)s[field] == value);
+            return m_data["studies"].Cast<JObject>().FirstOrDefault(s => (string)s["iuid"] == iuid);
         }
 
         /// <summary>The workflow engine's record of a study: its fields without its series and report.</summary>
