@@ -69,7 +69,7 @@ namespace ADODB
             try
             {
                 //Number of active connections
-                int iListLen = m_aEventSinkHelpers.Count;
+                int iListLen = m_aEventSinkHelpers?.Count ?? 0;
                 int iSinkIndex = 0;
                 RecordsetEvents_SinkHelper oSinkHelper;
                 //Find the connection in the ArrayList with the matching SourceDelegate
@@ -127,7 +127,7 @@ namespace ADODB
             try
             {
                 //Number of active connections
-                int iListLen = m_aEventSinkHelpers.Count;
+                int iListLen = m_aEventSinkHelpers?.Count ?? 0;
                 int iSinkIndex = 0;
                 RecordsetEvents_SinkHelper oSinkHelper;
                 //Find the connection in the ArrayList with the matching SourceDelegate
@@ -185,7 +185,7 @@ namespace ADODB
             try
             {
                 //Number of active connections
-                int iListLen = m_aEventSinkHelpers.Count;
+                int iListLen = m_aEventSinkHelpers?.Count ?? 0;
                 int iSinkIndex = 0;
                 RecordsetEvents_SinkHelper oSinkHelper;
                 //Find the connection in the ArrayList with the matching SourceDelegate
@@ -243,7 +243,7 @@ namespace ADODB
             try
             {
                 //Number of active connections
-                int iListLen = m_aEventSinkHelpers.Count;
+                int iListLen = m_aEventSinkHelpers?.Count ?? 0;
                 int iSinkIndex = 0;
                 RecordsetEvents_SinkHelper oSinkHelper;
                 //Find the connection in the ArrayList with the matching SourceDelegate
@@ -301,7 +301,7 @@ namespace ADODB
             try
             {
                 //Number of active connections
-                int iListLen = m_aEventSinkHelpers.Count;
+                int iListLen = m_aEventSinkHelpers?.Count ?? 0;
                 int iSinkIndex = 0;
                 RecordsetEvents_SinkHelper oSinkHelper;
                 //Find the connection in the ArrayList with the matching SourceDelegate
@@ -359,7 +359,7 @@ namespace ADODB
             try
             {
                 //Number of active connections
-                int iListLen = m_aEventSinkHelpers.Count;
+                int iListLen = m_aEventSinkHelpers?.Count ?? 0;
                 int iSinkIndex = 0;
                 RecordsetEvents_SinkHelper oSinkHelper;
                 //Find the connection in the ArrayList with the matching SourceDelegate
@@ -417,7 +417,7 @@ namespace ADODB
             try
             {
                 //Number of active connections
-                int iListLen = m_aEventSinkHelpers.Count;
+                int iListLen = m_aEventSinkHelpers?.Count ?? 0;
                 int iSinkIndex = 0;
                 RecordsetEvents_SinkHelper oSinkHelper;
                 //Find the connection in the ArrayList with the matching SourceDelegate
@@ -475,7 +475,7 @@ namespace ADODB
             try
             {
                 //Number of active connections
-                int iListLen = m_aEventSinkHelpers.Count;
+                int iListLen = m_aEventSinkHelpers?.Count ?? 0;
                 int iSinkIndex = 0;
                 RecordsetEvents_SinkHelper oSinkHelper;
                 //Find the connection in the ArrayList with the matching SourceDelegate
@@ -533,7 +533,7 @@ namespace ADODB
             try
             {
                 //Number of active connections
-                int iListLen = m_aEventSinkHelpers.Count;
+                int iListLen = m_aEventSinkHelpers?.Count ?? 0;
                 int iSinkIndex = 0;
                 RecordsetEvents_SinkHelper oSinkHelper;
                 //Find the connection in the ArrayList with the matching SourceDelegate
@@ -591,7 +591,7 @@ namespace ADODB
             try
             {
                 //Number of active connections
-                int iListLen = m_aEventSinkHelpers.Count;
+                int iListLen = m_aEventSinkHelpers?.Count ?? 0;
                 int iSinkIndex = 0;
                 RecordsetEvents_SinkHelper oSinkHelper;
                 //Find the connection in the ArrayList with the matching SourceDelegate
@@ -649,7 +649,7 @@ namespace ADODB
             try
             {
                 //Number of active connections
-                int iListLen = m_aEventSinkHelpers.Count;
+                int iListLen = m_aEventSinkHelpers?.Count ?? 0;
                 int iSinkIndex = 0;
                 RecordsetEvents_SinkHelper oSinkHelper;
                 //Find the connection in the ArrayList with the matching SourceDelegate

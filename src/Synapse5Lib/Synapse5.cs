@@ -129,8 +129,8 @@ namespace Synapse5Lib
             {
                 var bytes = Convert.FromBase64String(str);
                 var str2 = Encoding.ASCII.GetString(bytes);
-                var parts2 = str2.Split('|');
-                return SetAccessToken(url, parts2[0], parts2[1]);
+                var parts2 = str2.Split(new[] { '|' }, 2);
+                return parts2.Length == 2 && SetAccessToken(url, parts2[0], parts2[1]);
             }
             return false;
 

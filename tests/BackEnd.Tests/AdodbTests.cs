@@ -175,6 +175,7 @@ namespace BackEnd.Tests
             RecordsetEvents_Event events = ComInterop.EventProvider<RecordsetEvents_Event>(rs);
             RecordsetEvents_MoveCompleteEventHandler first = (EventReasonEnum a, Error e, ref EventStatusEnum s, Recordset r) => log.Add("first");
             RecordsetEvents_MoveCompleteEventHandler second = (EventReasonEnum a, Error e, ref EventStatusEnum s, Recordset r) => log.Add("second");
+            events.MoveComplete -= first;
             events.MoveComplete += first;
             events.MoveComplete += second;
             events.WillMove += (EventReasonEnum a, ref EventStatusEnum s, Recordset r) => log.Add("will " + a);

@@ -62,6 +62,8 @@ namespace BackEnd.Tests
         public void PasswordSignInGivesTheUserAndAWrongPasswordNothing()
         {
             Assert.Contains("\"displayName\":\"John Smith\"", Printed(SignedIn().TestUserInfo2));
+            for (int i = 0; i < 3; i++)
+                SignedIn();
 
             Synapse5 refused = new Synapse5();
             Assert.False(refused.SetAccessToken(url, "jsmith", "wrong"));
@@ -78,6 +80,10 @@ namespace BackEnd.Tests
                 Synapse5 synapse = new Synapse5();
                 Assert.True(synapse.SetAccessTokenEnvironment(url));
                 Assert.Contains("John Smith", synapse.WebGet("/ViewerService/api/debug/UserInfo"));
+                Environment.SetEnvironmentVariable("SYNLOGIN", Convert.ToBase64String(Encoding.ASCII.GetBytes("mlee|ct|mr2")));
+                Assert.True(synapse.SetAccessTokenEnvironment(url));
+                Environment.SetEnvironmentVariable("SYNLOGIN", Convert.ToBase64String(Encoding.ASCII.GetBytes("jsmith")));
+                Assert.False(synapse.SetAccessTokenEnvironment(url));
             }
             finally
             {
