@@ -30,7 +30,7 @@ namespace ADODB
 		adFilterPendingRecords = 1,
 		adFilterAffectedRecords = 2,
 		adFilterFetchedRecords = 3,
-		[TypeLibVar((short)64)]
+		[TypeLibVar(TypeLibVarFlags.FHidden)]
 		adFilterPredicate = 4,
 		adFilterConflictingRecords = 5
 	}
@@ -82,7 +82,7 @@ namespace ADODB
 	[Guid("0000051D-0000-0010-8000-00AA006D2EA4")]
 	public enum LockTypeEnum
 	{
-		[TypeLibVar((short)64)]
+		[TypeLibVar(TypeLibVarFlags.FHidden)]
 		adLockUnspecified = -1,
 		adLockReadOnly = 1,
 		adLockPessimistic = 2,
@@ -147,7 +147,7 @@ namespace ADODB
 	public enum RecordOpenOptionsEnum
 	{
 		adOpenRecordUnspecified = -1,
-		[TypeLibVar((short)64)]
+		[TypeLibVar(TypeLibVarFlags.FHidden)]
 		adOpenSource = 8388608,
 		adOpenOutput = 8388608,
 		adOpenAsync = 4096,
@@ -171,7 +171,7 @@ namespace ADODB
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComVisible(true)]
 	[Guid("0000050B-0000-0010-8000-00AA006D2EA4")]
-	[TypeLibType((short)6)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FLicensed)]
 	public class ParameterClass : _Parameter, Parameter
 	{
 		[DispId(500)]
@@ -186,7 +186,7 @@ namespace ADODB
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComVisible(true)]
 	[Guid("00000560-0000-0010-8000-00AA006D2EA4")]
-	[TypeLibType((short)6)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FLicensed)]
 	public class RecordClass : _Record, Record
 	{
 		[DispId(500)]
@@ -235,7 +235,7 @@ namespace ADODB
 	}
 
 	[ComImport]
-	[TypeLibType((short)4288)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
 	[ComVisible(true)]
 	[Guid("00000504-0000-0010-8000-00AA006D2EA4")]
 	public interface Properties : _Collection
@@ -243,7 +243,7 @@ namespace ADODB
 		[DispId(1)]
 		int Count { [DispId(1)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-		[TypeLibFunc((short)1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[DispId(-4)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.3300.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
@@ -257,7 +257,7 @@ namespace ADODB
 	}
 
 	[ComImport]
-	[TypeLibType((short)4288)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
 	[DefaultMember("Value")]
 	[ComVisible(true)]
 	[Guid("00000503-0000-0010-8000-00AA006D2EA4")]
@@ -288,7 +288,7 @@ namespace ADODB
 	}
 
 	[ComImport]
-	[TypeLibType((short)4288)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
 	[ComVisible(true)]
 	[Guid("0000050D-0000-0010-8000-00AA006D2EA4")]
 	public interface Parameters : _DynaCollection
@@ -296,7 +296,7 @@ namespace ADODB
 		[DispId(1)]
 		int Count { [DispId(1)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-		[TypeLibFunc((short)1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[DispId(-4)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.3300.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
@@ -319,7 +319,7 @@ namespace ADODB
 	}
 
 	[ComImport]
-	[TypeLibType((short)4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
 	[ComVisible(true)]
 	[Guid("00000506-0000-0010-8000-00AA006D2EA4")]
 	public interface Fields15 : _Collection
@@ -327,7 +327,7 @@ namespace ADODB
 		[DispId(1)]
 		int Count { [DispId(1)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-		[TypeLibFunc((short)1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[DispId(-4)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.3300.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
@@ -342,7 +342,7 @@ namespace ADODB
 	}
 
 	[ComImport]
-	[TypeLibType((short)4304)]
+	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
 	[ComVisible(true)]
 	[Guid("0000054D-0000-0010-8000-00AA006D2EA4")]
 	public interface Fields20 : Fields15
@@ -350,7 +350,7 @@ namespace ADODB
 		[DispId(1)]
 		new int Count { [DispId(1)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-		[TypeLibFunc((short)1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[DispId(-4)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.3300.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
@@ -364,7 +364,7 @@ namespace ADODB
 		new Field this[[In][MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(0)] [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
 		[DispId(1610874880)]
-		[TypeLibFunc((short)64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void _Append([In][MarshalAs(UnmanagedType.BStr)] string Name, [In] DataTypeEnum Type, [In][ComAliasName("ADODB.ADO_LONGPTR")] int DefinedSize = 0, [In] FieldAttributeEnum Attrib = FieldAttributeEnum.adFldUnspecified);
 		[DispId(4)]
@@ -373,7 +373,7 @@ namespace ADODB
 	}
 
 	[ComImport]
-	[TypeLibType((short)4288)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
 	[ComVisible(true)]
 	[Guid("00000564-0000-0010-8000-00AA006D2EA4")]
 	public interface Fields : Fields20
@@ -381,7 +381,7 @@ namespace ADODB
 		[DispId(1)]
 		int Count { [DispId(1)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-		[TypeLibFunc((short)1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[DispId(-4)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.3300.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
@@ -395,7 +395,7 @@ namespace ADODB
 		new Field this[[In][MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(0)] [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
 		[DispId(1610874880)]
-		[TypeLibFunc((short)64)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		new void _Append([In][MarshalAs(UnmanagedType.BStr)] string Name, [In] DataTypeEnum Type, [In][ComAliasName("ADODB.ADO_LONGPTR")] int DefinedSize = 0, [In] FieldAttributeEnum Attrib = FieldAttributeEnum.adFldUnspecified);
 		[DispId(4)]

@@ -12,7 +12,7 @@ namespace ADODB
 	[Guid("0000051B-0000-0010-8000-00AA006D2EA4")]
 	public enum CursorTypeEnum
 	{
-		[TypeLibVar(64)]
+		[TypeLibVar(TypeLibVarFlags.FHidden)]
 		adOpenUnspecified = -1,
 		adOpenForwardOnly = 0,
 		adOpenKeyset = 1,

@@ -12,7 +12,7 @@ namespace ADODB
 {
 	[ComImport]
 	[ComVisible(true)]
-	[TypeLibType(4288)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
 	[DefaultMember("Description")]
 	[Guid("00000500-0000-0010-8000-00AA006D2EA4")]
 	public interface Error
