@@ -36,10 +36,10 @@ namespace ADODB
             //Find the connection point in the server and return to client
             m_ConnectionPointContainer.FindConnectionPoint(ref g2, out pCP);
             //Store the connection point reference
-            m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
-        public void add_FetchComplete(RecordsetEvents_FetchCompleteEventHandler A_1)
+        public void add_FetchComplete(RecordsetEvents_FetchCompleteEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -54,7 +54,7 @@ namespace ADODB
                 //Store the cookie for this event and other information in the SinkHelper
                 oSink.m_dwCookie = dwCookie;
                 //Store the user specified delegate in the Sink Helper
-                oSink.m_FetchCompleteDelegate = A_1;
+                oSink.m_FetchCompleteDelegate = handler;
                 //Store the Event Sink Helper in the Arraylist
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -63,7 +63,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void remove_FetchComplete(RecordsetEvents_FetchCompleteEventHandler A_1)
+        public void remove_FetchComplete(RecordsetEvents_FetchCompleteEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -77,7 +77,7 @@ namespace ADODB
                 {
                     oSinkHelper = (RecordsetEvents_SinkHelper)m_aEventSinkHelpers[iSinkIndex];
                     if ((oSinkHelper.m_FetchCompleteDelegate != null) &&
-                    (oSinkHelper.m_FetchCompleteDelegate.Equals(A_1)))
+                    (oSinkHelper.m_FetchCompleteDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(iSinkIndex);
                         m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -97,7 +97,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void add_FetchProgress(RecordsetEvents_FetchProgressEventHandler A_1)
+        public void add_FetchProgress(RecordsetEvents_FetchProgressEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -112,7 +112,7 @@ namespace ADODB
                 //Store the cookie for this event and other information in the SinkHelper
                 oSink.m_dwCookie = dwCookie;
                 //Store the user specified delegate in the Sink Helper
-                oSink.m_FetchProgressDelegate = A_1;
+                oSink.m_FetchProgressDelegate = handler;
                 //Store the Event Sink Helper in the Arraylist
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -121,7 +121,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void remove_FetchProgress(RecordsetEvents_FetchProgressEventHandler A_1)
+        public void remove_FetchProgress(RecordsetEvents_FetchProgressEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -135,7 +135,7 @@ namespace ADODB
                 {
                     oSinkHelper = (RecordsetEvents_SinkHelper)m_aEventSinkHelpers[iSinkIndex];
                     if ((oSinkHelper.m_FetchProgressDelegate != null) &&
-                    (oSinkHelper.m_FetchProgressDelegate.Equals(A_1)))
+                    (oSinkHelper.m_FetchProgressDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(iSinkIndex);
                         m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -155,7 +155,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void add_EndOfRecordset(RecordsetEvents_EndOfRecordsetEventHandler A_1)
+        public void add_EndOfRecordset(RecordsetEvents_EndOfRecordsetEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -170,7 +170,7 @@ namespace ADODB
                 //Store the cookie for this event and other information in the SinkHelper
                 oSink.m_dwCookie = dwCookie;
                 //Store the user specified delegate in the Sink Helper
-                oSink.m_EndOfRecordsetDelegate = A_1;
+                oSink.m_EndOfRecordsetDelegate = handler;
                 //Store the Event Sink Helper in the Arraylist
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -179,7 +179,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void remove_EndOfRecordset(RecordsetEvents_EndOfRecordsetEventHandler A_1)
+        public void remove_EndOfRecordset(RecordsetEvents_EndOfRecordsetEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -193,7 +193,7 @@ namespace ADODB
                 {
                     oSinkHelper = (RecordsetEvents_SinkHelper)m_aEventSinkHelpers[iSinkIndex];
                     if ((oSinkHelper.m_EndOfRecordsetDelegate != null) &&
-                    (oSinkHelper.m_EndOfRecordsetDelegate.Equals(A_1)))
+                    (oSinkHelper.m_EndOfRecordsetDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(iSinkIndex);
                         m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -213,7 +213,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void add_MoveComplete(RecordsetEvents_MoveCompleteEventHandler A_1)
+        public void add_MoveComplete(RecordsetEvents_MoveCompleteEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -228,7 +228,7 @@ namespace ADODB
                 //Store the cookie for this event and other information in the SinkHelper
                 oSink.m_dwCookie = dwCookie;
                 //Store the user specified delegate in the Sink Helper
-                oSink.m_MoveCompleteDelegate = A_1;
+                oSink.m_MoveCompleteDelegate = handler;
                 //Store the Event Sink Helper in the Arraylist
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -237,7 +237,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void remove_MoveComplete(RecordsetEvents_MoveCompleteEventHandler A_1)
+        public void remove_MoveComplete(RecordsetEvents_MoveCompleteEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -251,7 +251,7 @@ namespace ADODB
                 {
                     oSinkHelper = (RecordsetEvents_SinkHelper)m_aEventSinkHelpers[iSinkIndex];
                     if ((oSinkHelper.m_MoveCompleteDelegate != null) &&
-                    (oSinkHelper.m_MoveCompleteDelegate.Equals(A_1)))
+                    (oSinkHelper.m_MoveCompleteDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(iSinkIndex);
                         m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -271,7 +271,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void add_WillMove(RecordsetEvents_WillMoveEventHandler A_1)
+        public void add_WillMove(RecordsetEvents_WillMoveEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -286,7 +286,7 @@ namespace ADODB
                 //Store the cookie for this event and other information in the SinkHelper
                 oSink.m_dwCookie = dwCookie;
                 //Store the user specified delegate in the Sink Helper
-                oSink.m_WillMoveDelegate = A_1;
+                oSink.m_WillMoveDelegate = handler;
                 //Store the Event Sink Helper in the Arraylist
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -295,7 +295,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void remove_WillMove(RecordsetEvents_WillMoveEventHandler A_1)
+        public void remove_WillMove(RecordsetEvents_WillMoveEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -309,7 +309,7 @@ namespace ADODB
                 {
                     oSinkHelper = (RecordsetEvents_SinkHelper)m_aEventSinkHelpers[iSinkIndex];
                     if ((oSinkHelper.m_WillMoveDelegate != null) &&
-                    (oSinkHelper.m_WillMoveDelegate.Equals(A_1)))
+                    (oSinkHelper.m_WillMoveDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(iSinkIndex);
                         m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -329,7 +329,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void add_RecordsetChangeComplete(RecordsetEvents_RecordsetChangeCompleteEventHandler A_1)
+        public void add_RecordsetChangeComplete(RecordsetEvents_RecordsetChangeCompleteEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -344,7 +344,7 @@ namespace ADODB
                 //Store the cookie for this event and other information in the SinkHelper
                 oSink.m_dwCookie = dwCookie;
                 //Store the user specified delegate in the Sink Helper
-                oSink.m_RecordsetChangeCompleteDelegate = A_1;
+                oSink.m_RecordsetChangeCompleteDelegate = handler;
                 //Store the Event Sink Helper in the Arraylist
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -353,7 +353,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void remove_RecordsetChangeComplete(RecordsetEvents_RecordsetChangeCompleteEventHandler A_1)
+        public void remove_RecordsetChangeComplete(RecordsetEvents_RecordsetChangeCompleteEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -367,7 +367,7 @@ namespace ADODB
                 {
                     oSinkHelper = (RecordsetEvents_SinkHelper)m_aEventSinkHelpers[iSinkIndex];
                     if ((oSinkHelper.m_RecordsetChangeCompleteDelegate != null) &&
-                    (oSinkHelper.m_RecordsetChangeCompleteDelegate.Equals(A_1)))
+                    (oSinkHelper.m_RecordsetChangeCompleteDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(iSinkIndex);
                         m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -387,7 +387,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void add_WillChangeRecordset(RecordsetEvents_WillChangeRecordsetEventHandler A_1)
+        public void add_WillChangeRecordset(RecordsetEvents_WillChangeRecordsetEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -402,7 +402,7 @@ namespace ADODB
                 //Store the cookie for this event and other information in the SinkHelper
                 oSink.m_dwCookie = dwCookie;
                 //Store the user specified delegate in the Sink Helper
-                oSink.m_WillChangeRecordsetDelegate = A_1;
+                oSink.m_WillChangeRecordsetDelegate = handler;
                 //Store the Event Sink Helper in the Arraylist
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -411,7 +411,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void remove_WillChangeRecordset(RecordsetEvents_WillChangeRecordsetEventHandler A_1)
+        public void remove_WillChangeRecordset(RecordsetEvents_WillChangeRecordsetEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -425,7 +425,7 @@ namespace ADODB
                 {
                     oSinkHelper = (RecordsetEvents_SinkHelper)m_aEventSinkHelpers[iSinkIndex];
                     if ((oSinkHelper.m_WillChangeRecordsetDelegate != null) &&
-                    (oSinkHelper.m_WillChangeRecordsetDelegate.Equals(A_1)))
+                    (oSinkHelper.m_WillChangeRecordsetDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(iSinkIndex);
                         m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -445,7 +445,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void add_RecordChangeComplete(RecordsetEvents_RecordChangeCompleteEventHandler A_1)
+        public void add_RecordChangeComplete(RecordsetEvents_RecordChangeCompleteEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -460,7 +460,7 @@ namespace ADODB
                 //Store the cookie for this event and other information in the SinkHelper
                 oSink.m_dwCookie = dwCookie;
                 //Store the user specified delegate in the Sink Helper
-                oSink.m_RecordChangeCompleteDelegate = A_1;
+                oSink.m_RecordChangeCompleteDelegate = handler;
                 //Store the Event Sink Helper in the Arraylist
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -469,7 +469,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void remove_RecordChangeComplete(RecordsetEvents_RecordChangeCompleteEventHandler A_1)
+        public void remove_RecordChangeComplete(RecordsetEvents_RecordChangeCompleteEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -483,7 +483,7 @@ namespace ADODB
                 {
                     oSinkHelper = (RecordsetEvents_SinkHelper)m_aEventSinkHelpers[iSinkIndex];
                     if ((oSinkHelper.m_RecordChangeCompleteDelegate != null) &&
-                    (oSinkHelper.m_RecordChangeCompleteDelegate.Equals(A_1)))
+                    (oSinkHelper.m_RecordChangeCompleteDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(iSinkIndex);
                         m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -503,7 +503,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void add_WillChangeRecord(RecordsetEvents_WillChangeRecordEventHandler A_1)
+        public void add_WillChangeRecord(RecordsetEvents_WillChangeRecordEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -518,7 +518,7 @@ namespace ADODB
                 //Store the cookie for this event and other information in the SinkHelper
                 oSink.m_dwCookie = dwCookie;
                 //Store the user specified delegate in the Sink Helper
-                oSink.m_WillChangeRecordDelegate = A_1;
+                oSink.m_WillChangeRecordDelegate = handler;
                 //Store the Event Sink Helper in the Arraylist
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -527,7 +527,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void remove_WillChangeRecord(RecordsetEvents_WillChangeRecordEventHandler A_1)
+        public void remove_WillChangeRecord(RecordsetEvents_WillChangeRecordEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -541,7 +541,7 @@ namespace ADODB
                 {
                     oSinkHelper = (RecordsetEvents_SinkHelper)m_aEventSinkHelpers[iSinkIndex];
                     if ((oSinkHelper.m_WillChangeRecordDelegate != null) &&
-                    (oSinkHelper.m_WillChangeRecordDelegate.Equals(A_1)))
+                    (oSinkHelper.m_WillChangeRecordDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(iSinkIndex);
                         m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -561,7 +561,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void add_FieldChangeComplete(RecordsetEvents_FieldChangeCompleteEventHandler A_1)
+        public void add_FieldChangeComplete(RecordsetEvents_FieldChangeCompleteEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -576,7 +576,7 @@ namespace ADODB
                 //Store the cookie for this event and other information in the SinkHelper
                 oSink.m_dwCookie = dwCookie;
                 //Store the user specified delegate in the Sink Helper
-                oSink.m_FieldChangeCompleteDelegate = A_1;
+                oSink.m_FieldChangeCompleteDelegate = handler;
                 //Store the Event Sink Helper in the Arraylist
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -585,7 +585,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void remove_FieldChangeComplete(RecordsetEvents_FieldChangeCompleteEventHandler A_1)
+        public void remove_FieldChangeComplete(RecordsetEvents_FieldChangeCompleteEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -599,7 +599,7 @@ namespace ADODB
                 {
                     oSinkHelper = (RecordsetEvents_SinkHelper)m_aEventSinkHelpers[iSinkIndex];
                     if ((oSinkHelper.m_FieldChangeCompleteDelegate != null) &&
-                    (oSinkHelper.m_FieldChangeCompleteDelegate.Equals(A_1)))
+                    (oSinkHelper.m_FieldChangeCompleteDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(iSinkIndex);
                         m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -619,7 +619,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void add_WillChangeField(RecordsetEvents_WillChangeFieldEventHandler A_1)
+        public void add_WillChangeField(RecordsetEvents_WillChangeFieldEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -634,7 +634,7 @@ namespace ADODB
                 //Store the cookie for this event and other information in the SinkHelper
                 oSink.m_dwCookie = dwCookie;
                 //Store the user specified delegate in the Sink Helper
-                oSink.m_WillChangeFieldDelegate = A_1;
+                oSink.m_WillChangeFieldDelegate = handler;
                 //Store the Event Sink Helper in the Arraylist
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -643,7 +643,7 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public void remove_WillChangeField(RecordsetEvents_WillChangeFieldEventHandler A_1)
+        public void remove_WillChangeField(RecordsetEvents_WillChangeFieldEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -657,7 +657,7 @@ namespace ADODB
                 {
                     oSinkHelper = (RecordsetEvents_SinkHelper)m_aEventSinkHelpers[iSinkIndex];
                     if ((oSinkHelper.m_WillChangeFieldDelegate != null) &&
-                    (oSinkHelper.m_WillChangeFieldDelegate.Equals(A_1)))
+                    (oSinkHelper.m_WillChangeFieldDelegate.Equals(handler)))
                     {
                         m_aEventSinkHelpers.RemoveAt(iSinkIndex);
                         m_ConnectionPoint.Unadvise(oSinkHelper.m_dwCookie);
@@ -677,9 +677,9 @@ namespace ADODB
                 System.Threading.Monitor.Exit(this);
             }
         }
-        public RecordsetEvents_EventProvider(object A_1)
+        public RecordsetEvents_EventProvider(object connectionPointContainer)
         {
-            m_ConnectionPointContainer = (UCOMIConnectionPointContainer)A_1;
+            m_ConnectionPointContainer = (UCOMIConnectionPointContainer)connectionPointContainer;
         }
         public void Dispose()
         {

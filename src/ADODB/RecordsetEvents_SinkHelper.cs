@@ -8,143 +8,143 @@ namespace ADODB
         public int m_dwCookie;
         public RecordsetEvents_FetchCompleteEventHandler m_FetchCompleteDelegate;
         public void FetchComplete(
-        ADODB.Error A_1,
-        ref ADODB.EventStatusEnum A_2,
-        ADODB.Recordset A_3
+        ADODB.Error pError,
+        ref ADODB.EventStatusEnum adStatus,
+        ADODB.Recordset pRecordset
         )
         {
             if (m_FetchCompleteDelegate != null)
             {
-                m_FetchCompleteDelegate(A_1, ref A_2, A_3);
+                m_FetchCompleteDelegate(pError, ref adStatus, pRecordset);
             }
         }
         public RecordsetEvents_FetchProgressEventHandler m_FetchProgressDelegate;
         public void FetchProgress(
-        int A_1,
-        int A_2,
-        ref ADODB.EventStatusEnum A_3,
-        ADODB.Recordset A_4
+        int Progress,
+        int MaxProgress,
+        ref ADODB.EventStatusEnum adStatus,
+        ADODB.Recordset pRecordset
         )
         {
             if (m_FetchProgressDelegate != null)
             {
-                m_FetchProgressDelegate(A_1, A_2, ref A_3, A_4);
+                m_FetchProgressDelegate(Progress, MaxProgress, ref adStatus, pRecordset);
             }
         }
         public RecordsetEvents_EndOfRecordsetEventHandler m_EndOfRecordsetDelegate;
         public void EndOfRecordset(
-        ref bool A_1,
-        ref ADODB.EventStatusEnum A_2,
-        ADODB.Recordset A_3
+        ref bool fMoreData,
+        ref ADODB.EventStatusEnum adStatus,
+        ADODB.Recordset pRecordset
         )
         {
             if (m_EndOfRecordsetDelegate != null)
             {
-                m_EndOfRecordsetDelegate(ref A_1, ref A_2, A_3);
+                m_EndOfRecordsetDelegate(ref fMoreData, ref adStatus, pRecordset);
             }
         }
         public RecordsetEvents_MoveCompleteEventHandler m_MoveCompleteDelegate;
         public void MoveComplete(
-        ADODB.EventReasonEnum A_1,
-        ADODB.Error A_2,
-        ref ADODB.EventStatusEnum A_3,
-        ADODB.Recordset A_4
+        ADODB.EventReasonEnum adReason,
+        ADODB.Error pError,
+        ref ADODB.EventStatusEnum adStatus,
+        ADODB.Recordset pRecordset
         )
         {
             if (m_MoveCompleteDelegate != null)
             {
-                m_MoveCompleteDelegate(A_1, A_2, ref A_3, A_4);
+                m_MoveCompleteDelegate(adReason, pError, ref adStatus, pRecordset);
             }
         }
         public RecordsetEvents_WillMoveEventHandler m_WillMoveDelegate;
         public void WillMove(
-        ADODB.EventReasonEnum A_1,
-        ref ADODB.EventStatusEnum A_2,
-        ADODB.Recordset A_3
+        ADODB.EventReasonEnum adReason,
+        ref ADODB.EventStatusEnum adStatus,
+        ADODB.Recordset pRecordset
         )
         {
             if (m_WillMoveDelegate != null)
             {
-                m_WillMoveDelegate(A_1, ref A_2, A_3);
+                m_WillMoveDelegate(adReason, ref adStatus, pRecordset);
             }
         }
         public RecordsetEvents_RecordsetChangeCompleteEventHandler m_RecordsetChangeCompleteDelegate;
         public void RecordsetChangeComplete(
-        ADODB.EventReasonEnum A_1,
-        ADODB.Error A_2,
-        ref ADODB.EventStatusEnum A_3,
-        ADODB.Recordset A_4
+        ADODB.EventReasonEnum adReason,
+        ADODB.Error pError,
+        ref ADODB.EventStatusEnum adStatus,
+        ADODB.Recordset pRecordset
         )
         {
             if (m_RecordsetChangeCompleteDelegate != null)
             {
-                m_RecordsetChangeCompleteDelegate(A_1, A_2, ref A_3, A_4);
+                m_RecordsetChangeCompleteDelegate(adReason, pError, ref adStatus, pRecordset);
             }
         }
         public RecordsetEvents_WillChangeRecordsetEventHandler m_WillChangeRecordsetDelegate;
         public void WillChangeRecordset(
-        ADODB.EventReasonEnum A_1,
-        ref ADODB.EventStatusEnum A_2,
-        ADODB.Recordset A_3
+        ADODB.EventReasonEnum adReason,
+        ref ADODB.EventStatusEnum adStatus,
+        ADODB.Recordset pRecordset
         )
         {
             if (m_WillChangeRecordsetDelegate != null)
             {
-                m_WillChangeRecordsetDelegate(A_1, ref A_2, A_3);
+                m_WillChangeRecordsetDelegate(adReason, ref adStatus, pRecordset);
             }
         }
         public RecordsetEvents_RecordChangeCompleteEventHandler m_RecordChangeCompleteDelegate;
         public void RecordChangeComplete(
-        ADODB.EventReasonEnum A_1,
-        int A_2,
-        ADODB.Error A_3,
-        ref ADODB.EventStatusEnum A_4,
-        ADODB.Recordset A_5
+        ADODB.EventReasonEnum adReason,
+        int cRecords,
+        ADODB.Error pError,
+        ref ADODB.EventStatusEnum adStatus,
+        ADODB.Recordset pRecordset
         )
         {
             if (m_RecordChangeCompleteDelegate != null)
             {
-                m_RecordChangeCompleteDelegate(A_1, A_2, A_3, ref A_4, A_5);
+                m_RecordChangeCompleteDelegate(adReason, cRecords, pError, ref adStatus, pRecordset);
             }
         }
         public RecordsetEvents_WillChangeRecordEventHandler m_WillChangeRecordDelegate;
         public void WillChangeRecord(
-        ADODB.EventReasonEnum A_1,
-        int A_2,
-        ref ADODB.EventStatusEnum A_3,
-        ADODB.Recordset A_4
+        ADODB.EventReasonEnum adReason,
+        int cRecords,
+        ref ADODB.EventStatusEnum adStatus,
+        ADODB.Recordset pRecordset
         )
         {
             if (m_WillChangeRecordDelegate != null)
             {
-                m_WillChangeRecordDelegate(A_1, A_2, ref A_3, A_4);
+                m_WillChangeRecordDelegate(adReason, cRecords, ref adStatus, pRecordset);
             }
         }
         public RecordsetEvents_FieldChangeCompleteEventHandler m_FieldChangeCompleteDelegate;
         public void FieldChangeComplete(
-        int A_1,
-        object A_2,
-        ADODB.Error A_3,
-        ref ADODB.EventStatusEnum A_4,
-        ADODB.Recordset A_5
+        int cFields,
+        object Fields,
+        ADODB.Error pError,
+        ref ADODB.EventStatusEnum adStatus,
+        ADODB.Recordset pRecordset
         )
         {
             if (m_FieldChangeCompleteDelegate != null)
             {
-                m_FieldChangeCompleteDelegate(A_1, A_2, A_3, ref A_4, A_5);
+                m_FieldChangeCompleteDelegate(cFields, Fields, pError, ref adStatus, pRecordset);
             }
         }
         public RecordsetEvents_WillChangeFieldEventHandler m_WillChangeFieldDelegate;
         public void WillChangeField(
-        int A_1,
-        object A_2,
-        ref ADODB.EventStatusEnum A_3,
-        ADODB.Recordset A_4
+        int cFields,
+        object Fields,
+        ref ADODB.EventStatusEnum adStatus,
+        ADODB.Recordset pRecordset
         )
         {
             if (m_WillChangeFieldDelegate != null)
             {
-                m_WillChangeFieldDelegate(A_1, A_2, ref A_3, A_4);
+                m_WillChangeFieldDelegate(cFields, Fields, ref adStatus, pRecordset);
             }
         }
         internal RecordsetEvents_SinkHelper()
