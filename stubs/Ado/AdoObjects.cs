@@ -1,5 +1,5 @@
 // Stand-in for ADO's COM objects (Properties, Errors, Parameters, Recordset): no machine here has ADO's
-// COM server, so these plain managed classes implement the ADODB interfaces that the jobs call.
+// COM server, so these plain managed classes implement the ADODB interfaces that ADODB's wrappers call.
 using System;
 using System.Collections;
 using System.Collections.Generic;
